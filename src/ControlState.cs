@@ -1,0 +1,14 @@
+[System.Serializable]
+public enum ControlState
+{
+	/// <summary>
+	/// Explicit values keep serialized states stable if members are reordered.
+	/// </summary>
+	WaitingForFirstTouch = 0,
+	WaitingForSecondTouch = 1,
+	MovingCharacter = 2,
+	WaitingForMovement = 3,
+	ZoomingCamera = 4,
+	RotatingCamera = 5,
+	WaitingForNoFingers = 6,
+}

@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Level3Buttn : MonoBehaviour
+{
+    public Level3Buttn()
+    {
+    }
+
+    public virtual void Start()
+    {
+        // Value 1, written by MenuLevel3, marks level 3 unlocked, so the lock overlay is hidden.
+        var intledit = PlayerPrefs.GetInt("NewLevel3Save") == 1;
+        if (intledit)
+        {
+            GameObject.Find("Level3Locked").renderer.enabled = false;
+        }
+    }
+
+    public virtual void OnMouseEnter()
+    {
+        renderer.material.color = Color.gray;
+    }
+
+    public virtual void OnMauseEnter()
+    {
+        renderer.material.color = Color.white;
+    }
+
+    public virtual void OnMouseUp()
+    {
+        // Clicks do nothing until the level is unlocked.
+        var intledit = PlayerPrefs.GetInt("NewLevel3Save") == 1;
+        if (intledit)
+        {
+            Application.LoadLevel("Load3");
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

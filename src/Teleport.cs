@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Teleport : MonoBehaviour
+{
+    public Transform target;
+    public Transform target1;
+    public AudioClip pickSound;
+    public AudioSource audioEnter;
+
+    public Teleport()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    /// <summary>
+    /// Tag teleport moves this object to target, teleport1 to target1, each playing pickSound.
+    /// </summary>
+    public virtual void OnTriggerEnter(Collider col)
+    {
+        // Colliders with any other tag are ignored.
+        var flag = col.gameObject.tag == "teleport";
+        if (flag)
+        {
+            audioEnter.audio.clip = pickSound;
+            audioEnter.Play();
+            transform.position = target.position;
+        }
+
+        var flag2 = col.gameObject.tag == "teleport1";
+        if (flag2)
+        {
+            audioEnter.audio.clip = pickSound;
+            audioEnter.Play();
+            transform.position = target1.position;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
