@@ -23,7 +23,7 @@ public class Level3Buttn : MonoBehaviour
         renderer.material.color = Color.gray;
     }
 
-    public virtual void OnMauseEnter()
+    public virtual void OnMouseExit()
     {
         renderer.material.color = Color.white;
     }
