@@ -145,11 +145,10 @@ namespace UnityEngine
 
     public class Collider : Component { }
 
+    // Positions and sizes that no caller reads back: taken and left alone.
     public struct Vector2
     {
-        public float x, y;
-
-        public Vector2(float x, float y) { this.x = x; this.y = y; }
+        public Vector2(float x, float y) { }
     }
 
     public struct Vector3
@@ -182,9 +181,7 @@ namespace UnityEngine
 
     public struct Rect
     {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+        public Rect(float x, float y, float width, float height) { }
     }
 
     public struct Resolution

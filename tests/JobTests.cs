@@ -392,23 +392,19 @@ public class JobTests
         Assert.Equal(90, looks.transform.eulerAngles.y, 3);
     }
 
-    [Fact]
-    public void ResolutionFollowsTheDisplay()
+    static (int, int) ResolutionFor(int width, int height)
     {
-        Screen.currentResolution = new Resolution { width = 2048, height = 1536 };
+        Screen.currentResolution = new Resolution { width = width, height = height };
         Obj("Display").AddComponent<ResolAND>();
         Frame();
-        Assert.Equal((1152, 864), (Screen.width, Screen.height));
+        return (Screen.width, Screen.height);
     }
 
     [Fact]
-    public void UnknownResolutionFallsBackTo960x540()
-    {
-        Screen.currentResolution = new Resolution { width = 1920, height = 1080 };
-        Obj("Display").AddComponent<ResolAND>();
-        Frame();
-        Assert.Equal((960, 540), (Screen.width, Screen.height));
-    }
+    public void ResolutionFollowsTheDisplay() => Assert.Equal((1152, 864), ResolutionFor(2048, 1536));
+
+    [Fact]
+    public void UnknownResolutionFallsBackTo960x540() => Assert.Equal((960, 540), ResolutionFor(1920, 1080));
 
     static void WalkToThePassword()
     {
