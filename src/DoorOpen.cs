@@ -34,7 +34,7 @@ public class DoorOpen : MonoBehaviour
     {
         Door.animation.clip = DoorClose;
         Door.animation.Play();
-        yield return new WaitForSeconds(bf.length);
+        yield return new WaitForSeconds(DoorClose.length);
         dclosed = true;
     }
 

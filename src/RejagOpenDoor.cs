@@ -12,8 +12,8 @@ public class RejagOpenDoor : MonoBehaviour
     public GameObject thisObjects;
 
     /// <summary>
-    /// Plays Open while dclosed is set, otherwise Close. Both wait for DoorOpen's length, then flip
-    /// dclosed and deactivate thisObjects.
+    /// Plays Open while dclosed is set, otherwise Close. Each waits for its own clip's length, then flips
+    /// dclosed and deactivates thisObjects.
     /// </summary>
     public virtual void opendoor()
     {
@@ -36,7 +36,7 @@ public class RejagOpenDoor : MonoBehaviour
     {
         Door.animation.clip = DoorClose;
         Door.animation.Play();
-        yield return new WaitForSeconds(DoorOpen.length);
+        yield return new WaitForSeconds(DoorClose.length);
         dclosed = true;
         thisObjects.active = false;
     }

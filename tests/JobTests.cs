@@ -161,7 +161,7 @@ public class JobTests
         var door = Obj("Door");
         door.AddComponent<Animation>();
         var open = new AnimationClip { length = 1 };
-        var close = new AnimationClip { length = 1 };
+        var close = new AnimationClip { length = 2 };
         var doorOpen = Obj("Door trigger").AddComponent<DoorOpen>();
         doorOpen.Door = door;
         doorOpen.bf = open;
@@ -175,6 +175,8 @@ public class JobTests
         doorOpen.gameObject.SendMessage("opendoor");
         Assert.Same(close, door.animation.clip);
         Engine.Run(1.1f);
+        Assert.False(doorOpen.dclosed);
+        Engine.Run(1);
         Assert.True(doorOpen.dclosed);
 
         var rejag = Obj("Rejag trigger").AddComponent<RejagOpenDoor>();
@@ -187,6 +189,11 @@ public class JobTests
         Engine.Run(1.1f);
         Assert.False(rejag.dclosed);
         Assert.False(rejag.thisObjects.active);
+        rejag.gameObject.SendMessage("opendoor");
+        Engine.Run(1.1f);
+        Assert.False(rejag.dclosed);
+        Engine.Run(1);
+        Assert.True(rejag.dclosed);
 
         var doorClose = Obj("Closer").AddComponent<DoorClose>();
         doorClose.gameObject.SendMessage("opendoor");
