@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class DynamicDialogs : MonoBehaviour
@@ -50,7 +49,7 @@ public class DynamicDialogs : MonoBehaviour
 		DialogUI.API_DialogAddOneButtonScreen(newDialog, 10, portraitToUse, "10th Dialog", "Thats the wrong password, try again!", string.Empty, 6f, false, false, false, false, false, false, "OK...", 9, null, null, null, null);
 		// Start callbacks run when the screen opens and end callbacks when it closes; the end
 		// array holds two entries to show that several may run in order.
-		DialogUI.API_DialogAddNextScreen(newDialog, 11, portraitToUse, "11th Dialog!", RuntimeServices.op_Addition("Thats the correct password! Check the console because", " in this next screen we use callbacks at the start and end!"), string.Empty, 6f, false, false, false, false, false, false, 12, new Boo.Lang.ICallable[]{new CallbackWrapper(this.CallbackMessageAtStart)}, new Boo.Lang.ICallable[]{new CallbackWrapper(this.CallbackMessageAtEnd), new CallbackWrapper(this.AnotherCallbackMessageAtEnd)}, null, null);
+		DialogUI.API_DialogAddNextScreen(newDialog, 11, portraitToUse, "11th Dialog!", "Thats the correct password! Check the console because" + " in this next screen we use callbacks at the start and end!", string.Empty, 6f, false, false, false, false, false, false, 12, new Boo.Lang.ICallable[]{new CallbackWrapper(this.CallbackMessageAtStart)}, new Boo.Lang.ICallable[]{new CallbackWrapper(this.CallbackMessageAtEnd), new CallbackWrapper(this.AnotherCallbackMessageAtEnd)}, null, null);
 		// The same hooks passed as System.Action instead of ICallable arrays, which are left null
 		// here.
 		DialogUI.API_DialogAddNextScreen(newDialog, 12, portraitToUse, "12th Dialog!", "Now we'll use callbacks using System.Action (Great for C#, JS and Boo)!", string.Empty, 6f, false, false, false, false, false, false, 13, null, null, new System.Action(this.CallbackMessageAtStartSA), new System.Action(this.CallbackMessageAtEndSA));

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class MoveToNewScene : MonoBehaviour
@@ -10,7 +9,7 @@ public class MoveToNewScene : MonoBehaviour
 	{
 		// Checked every physics step; once DialogUI reports the dialogs have ended, the level
 		// named in levelToLoad is loaded, and an empty name leaves the scene alone.
-		if (!RuntimeServices.EqualityOperator(typeof(DialogUI), null) && DialogUI.ended)
+		if (DialogUI.ended)
 			if (levelToLoad != string.Empty)
 				Application.LoadLevel(levelToLoad);
 	}

@@ -1,7 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
-using System;
-using UnityScript.Lang;
 
 [System.Serializable]
 public class PrintPlayerPrefsResult : MonoBehaviour
@@ -22,45 +19,45 @@ public class PrintPlayerPrefsResult : MonoBehaviour
 		string[] intArray = null;
 		
 		// An empty list skips its section.
-		if (Extensions.get_length((Array)keysToCheckString) > 0)
+		if (keysToCheckString.Length > 0)
 		{
 			stringArray = this.keysToCheckString;
-			for (i = 0; (i < ((Array)stringArray).Length); i++)
+			for (i = 0; i < stringArray.Length; i++)
 			{
 				if (PlayerPrefs.HasKey(stringArray[i]))
 				{
 					var result = PlayerPrefs.GetString(stringArray[i]);
-					print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("KEY: ", stringArray[i]), " = "), result));
+					print("KEY: " + stringArray[i] + " = " + result);
 				} else {
-					print(RuntimeServices.op_Addition("PLAYERPREFS STRING DOES NOT EXIST: ", stringArray[i]));
+					print("PLAYERPREFS STRING DOES NOT EXIST: " + stringArray[i]);
 				}
 			}
 		}
-		if (Extensions.get_length((Array)keysToCheckFloat) > 0)
+		if (keysToCheckFloat.Length > 0)
 		{
 			floatArray = this.keysToCheckFloat;
-			for (i = 0; (i < ((Array)floatArray).Length); i++)
+			for (i = 0; i < floatArray.Length; i++)
 			{
 				if (PlayerPrefs.HasKey(floatArray[i]))
 				{
 					float result2 = PlayerPrefs.GetFloat(floatArray[i]);
-					print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("KEY: ", floatArray[i]), " = "), (object)result2));
+					print("KEY: " + floatArray[i] + " = " + result2);
 				} else {
-					print(RuntimeServices.op_Addition("PLAYERPREFS FLOAT DOES NOT EXIST: ", floatArray[i]));
+					print("PLAYERPREFS FLOAT DOES NOT EXIST: " + floatArray[i]);
 				}
 			}
 		}
-		if (Extensions.get_length((Array)keysToCheckInt) > 0)
+		if (keysToCheckInt.Length > 0)
 		{
 			intArray = this.keysToCheckInt;
-			for (i = 0; (i < ((Array)intArray).Length); i++)
+			for (i = 0; i < intArray.Length; i++)
 			{
 				if (PlayerPrefs.HasKey(intArray[i]))
 				{
 					var result3 = PlayerPrefs.GetInt(intArray[i]);
-					print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("KEY: ", intArray[i]), " = "), (object)result3));
+					print("KEY: " + intArray[i] + " = " + result3);
 				} else {
-					print(RuntimeServices.op_Addition("PLAYERPREFS INT DOES NOT EXIST: ", intArray[i]));
+					print("PLAYERPREFS INT DOES NOT EXIST: " + intArray[i]);
 				}
 			}
 		}

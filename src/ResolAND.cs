@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -11,18 +10,18 @@ public class ResolAND : MonoBehaviour
     {
         // rez is the native resolution as width, "x", height. For example, 1024 and 768 give
         // "1024x768".
-        rez = RuntimeServices.op_Addition(RuntimeServices.op_Addition(Screen.currentResolution.width, "x"), Screen.currentResolution.height);
+        rez = Screen.currentResolution.width + "x" + Screen.currentResolution.height;
         // Only exact matches count. 2048x1536 drops to 1152x864, and unknown sizes get 960x540,
         // always fullscreen at 30 Hz.
-        if (RuntimeServices.EqualityOperator(rez, "2048x1536"))
+        if (Equals(rez, "2048x1536"))
             Screen.SetResolution(1152, 864, true, 30);
-        else if (RuntimeServices.EqualityOperator(rez, "1136x640"))
+        else if (Equals(rez, "1136x640"))
             Screen.SetResolution(1136, 640, true, 30);
-        else if (RuntimeServices.EqualityOperator(rez, "1024x768"))
+        else if (Equals(rez, "1024x768"))
             Screen.SetResolution(1024, 768, true, 30);
-        else if (RuntimeServices.EqualityOperator(rez, "960x640"))
+        else if (Equals(rez, "960x640"))
             Screen.SetResolution(960, 640, true, 30);
-        else if (RuntimeServices.EqualityOperator(rez, "480x320"))
+        else if (Equals(rez, "480x320"))
             Screen.SetResolution(480, 320, true, 30);
         else
             Screen.SetResolution(960, 540, true, 30);

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [System.Serializable]
 public class TokenFileManagementDemo : MonoBehaviour
@@ -27,9 +26,9 @@ public class TokenFileManagementDemo : MonoBehaviour
 	{
 		// The menu is drawn only after the dialogs have ended, so it does not compete with a
 		// running dialog.
-		if (!RuntimeServices.EqualityOperator(typeof(DialogUI), null) && DialogUI.ended)
+		if (DialogUI.ended)
 		{
-			GUILayout.Label(RuntimeServices.op_Addition(" 1) Set Save Slot - Current Save Prefix = ", currentSaveSlot));
+			GUILayout.Label(" 1) Set Save Slot - Current Save Prefix = " + currentSaveSlot);
 			GUILayout.BeginHorizontal();
 			// Each slot button sets both the toolkit prefix and currentSaveSlot, keeping the label
 			// and the log lines in step with where tokens are saved.
@@ -105,20 +104,20 @@ public class TokenFileManagementDemo : MonoBehaviour
 				GUILayout.BeginHorizontal();
 				if (GUILayout.Button("Save Tokens To Slot"))
 				{
-					Debug.Log(RuntimeServices.op_Addition("Saving Tokens To Slot: ", currentSaveSlot));
+					Debug.Log("Saving Tokens To Slot: " + currentSaveSlot);
 					// Acts on whichever slot prefix was last set, as the log line above reports.
 					DialogUI.API_SaveTokensToDisk();
 				}
 
 				if (GUILayout.Button("Load Tokens From Slot"))
 				{
-					Debug.Log(RuntimeServices.op_Addition("Loading Tokens From Slot: ", currentSaveSlot));
+					Debug.Log("Loading Tokens From Slot: " + currentSaveSlot);
 					DialogUI.API_LoadTokensFromDisk();
 				}
 
 				if (GUILayout.Button("Delete Tokens From Slot"))
 				{
-					Debug.Log(RuntimeServices.op_Addition("Deleting Tokens From Slot: ", currentSaveSlot));
+					Debug.Log("Deleting Tokens From Slot: " + currentSaveSlot);
 					DialogUI.API_DeleteTokensFromDisk();
 				}
 
