@@ -11,8 +11,7 @@ public class Level2Buttn : MonoBehaviour
     public virtual void Start()
     {
         // Value 1, written by MenuLevel2, marks level 2 unlocked, so the lock overlay is hidden.
-        var intledit = PlayerPrefs.GetInt("NewLevel2Save") == 1;
-        if (intledit)
+        if (PlayerPrefs.GetInt("NewLevel2Save") == 1)
         {
             GameObject.Find("Level2Locked").renderer.enabled = false;
         }
@@ -31,8 +30,7 @@ public class Level2Buttn : MonoBehaviour
     public virtual void OnMouseUp()
     {
         // Clicks do nothing until the level is unlocked.
-        var intledit = PlayerPrefs.GetInt("NewLevel2Save") == 1;
-        if (intledit)
+        if (PlayerPrefs.GetInt("NewLevel2Save") == 1)
         {
             Application.LoadLevel("Load2");
         }

@@ -11,8 +11,7 @@ public class Level3Buttn : MonoBehaviour
     public virtual void Start()
     {
         // Value 1, written by MenuLevel3, marks level 3 unlocked, so the lock overlay is hidden.
-        var intledit = PlayerPrefs.GetInt("NewLevel3Save") == 1;
-        if (intledit)
+        if (PlayerPrefs.GetInt("NewLevel3Save") == 1)
         {
             GameObject.Find("Level3Locked").renderer.enabled = false;
         }
@@ -31,8 +30,7 @@ public class Level3Buttn : MonoBehaviour
     public virtual void OnMouseUp()
     {
         // Clicks do nothing until the level is unlocked.
-        var intledit = PlayerPrefs.GetInt("NewLevel3Save") == 1;
-        if (intledit)
+        if (PlayerPrefs.GetInt("NewLevel3Save") == 1)
         {
             Application.LoadLevel("Load3");
         }

@@ -13,51 +13,43 @@ public class PrintPlayerPrefsResult : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		var i = 0;
-		string[] stringArray = null;
-		string[] floatArray = null;
-		string[] intArray = null;
-		
 		// An empty list skips its section.
 		if (keysToCheckString.Length > 0)
 		{
-			stringArray = this.keysToCheckString;
-			for (i = 0; i < stringArray.Length; i++)
+			for (var i = 0; i < keysToCheckString.Length; i++)
 			{
-				if (PlayerPrefs.HasKey(stringArray[i]))
+				if (PlayerPrefs.HasKey(keysToCheckString[i]))
 				{
-					var result = PlayerPrefs.GetString(stringArray[i]);
-					print("KEY: " + stringArray[i] + " = " + result);
+					var result = PlayerPrefs.GetString(keysToCheckString[i]);
+					print("KEY: " + keysToCheckString[i] + " = " + result);
 				} else {
-					print("PLAYERPREFS STRING DOES NOT EXIST: " + stringArray[i]);
+					print("PLAYERPREFS STRING DOES NOT EXIST: " + keysToCheckString[i]);
 				}
 			}
 		}
 		if (keysToCheckFloat.Length > 0)
 		{
-			floatArray = this.keysToCheckFloat;
-			for (i = 0; i < floatArray.Length; i++)
+			for (var i = 0; i < keysToCheckFloat.Length; i++)
 			{
-				if (PlayerPrefs.HasKey(floatArray[i]))
+				if (PlayerPrefs.HasKey(keysToCheckFloat[i]))
 				{
-					float result2 = PlayerPrefs.GetFloat(floatArray[i]);
-					print("KEY: " + floatArray[i] + " = " + result2);
+					var result = PlayerPrefs.GetFloat(keysToCheckFloat[i]);
+					print("KEY: " + keysToCheckFloat[i] + " = " + result);
 				} else {
-					print("PLAYERPREFS FLOAT DOES NOT EXIST: " + floatArray[i]);
+					print("PLAYERPREFS FLOAT DOES NOT EXIST: " + keysToCheckFloat[i]);
 				}
 			}
 		}
 		if (keysToCheckInt.Length > 0)
 		{
-			intArray = this.keysToCheckInt;
-			for (i = 0; i < intArray.Length; i++)
+			for (var i = 0; i < keysToCheckInt.Length; i++)
 			{
-				if (PlayerPrefs.HasKey(intArray[i]))
+				if (PlayerPrefs.HasKey(keysToCheckInt[i]))
 				{
-					var result3 = PlayerPrefs.GetInt(intArray[i]);
-					print("KEY: " + intArray[i] + " = " + result3);
+					var result = PlayerPrefs.GetInt(keysToCheckInt[i]);
+					print("KEY: " + keysToCheckInt[i] + " = " + result);
 				} else {
-					print("PLAYERPREFS INT DOES NOT EXIST: " + intArray[i]);
+					print("PLAYERPREFS INT DOES NOT EXIST: " + keysToCheckInt[i]);
 				}
 			}
 		}

@@ -15,9 +15,7 @@ public class Rotate : MonoBehaviour
     public virtual void Update()
     {
         // Degrees per second on each axis; deltaTime keeps speed frame-rate independent.
-        var num = new Vector3(10f, 20f, 30f);
-        var vector3 = num * Time.deltaTime;
-        transform.Rotate(vector3);
+        transform.Rotate(new Vector3(10f, 20f, 30f) * Time.deltaTime);
     }
 
     public virtual void Main()

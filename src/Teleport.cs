@@ -23,16 +23,14 @@ public class Teleport : MonoBehaviour
     public virtual void OnTriggerEnter(Collider col)
     {
         // Colliders with any other tag are ignored.
-        var flag = col.gameObject.tag == "teleport";
-        if (flag)
+        if (col.gameObject.tag == "teleport")
         {
             audioEnter.audio.clip = pickSound;
             audioEnter.Play();
             transform.position = target.position;
         }
 
-        var flag2 = col.gameObject.tag == "teleport1";
-        if (flag2)
+        if (col.gameObject.tag == "teleport1")
         {
             audioEnter.audio.clip = pickSound;
             audioEnter.Play();

@@ -61,13 +61,13 @@ public class TokenFileManagementDemo : MonoBehaviour
 					DialogUI.API_CreateDialogNow(set123);
 			}
 
-			if ((GUILayout.Button("Set Tokens To ABC")))
+			if (GUILayout.Button("Set Tokens To ABC"))
 			{
 				if (setABC != null)
 					DialogUI.API_CreateDialogNow(setABC);
 			}
 
-			if ((GUILayout.Button("Set Tokens To XYZ")))
+			if (GUILayout.Button("Set Tokens To XYZ"))
 			{
 				if (setXYZ != null)
 					DialogUI.API_CreateDialogNow(setXYZ);

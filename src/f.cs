@@ -17,8 +17,7 @@ public class f : MonoBehaviour
     public virtual void OnGUI()
     {
         // Top-left button; each press flips the flag and plays the flashlight sound.
-        var flag = GUI.Button(new Rect(5f, 5f, 70f, 60f), "Light");
-        if (flag)
+        if (GUI.Button(new Rect(5f, 5f, 70f, 60f), "Light"))
         {
             flashlightBoolean = !flashlightBoolean;
             audioEnter.audio.clip = flashlightSound;
@@ -31,8 +30,7 @@ public class f : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        var num = true;
-        if (flashlightBoolean == num)
+        if (flashlightBoolean)
         {
             flashlightLight.active = true;
         }

@@ -41,14 +41,13 @@ public class screen_on_off : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        var flag = !condition;
-        if (flag)
+        if (!condition)
         {
             var x = Input.mousePosition.x - cursorSizeX / 2 + cursorSizeX / 2;
             // GUI y runs top-down while mouse y runs bottom-up, hence subtracting from
             // Screen.height.
-            var num = Screen.height - Input.mousePosition.y - cursorSizeY / 2 + cursorSizeY / 2;
-            GUI.DrawTexture(new Rect(x, num, cursorSizeX, cursorSizeY), myCursor);
+            var y = Screen.height - Input.mousePosition.y - cursorSizeY / 2 + cursorSizeY / 2;
+            GUI.DrawTexture(new Rect(x, y, cursorSizeX, cursorSizeY), myCursor);
         }
     }
 
@@ -59,36 +58,23 @@ public class screen_on_off : MonoBehaviour
     {
         id_screen++;
         audio.Play();
-        var flag = id_screen == 1;
-        if (flag)
+        if (id_screen == 1)
         {
             renderer.material.mainTexture = screen[1];
         }
-        else
+        else if (id_screen == 2)
         {
-            var flag2 = id_screen == 2;
-            if (flag2)
-            {
-                renderer.material.mainTexture = screen[2];
-            }
-            else
-            {
-                var flag3 = id_screen == 3;
-                if (flag3)
-                {
-                    renderer.material.mainTexture = screen[3];
-                }
-                else
-                {
-                    var flag4 = id_screen == 4;
-                    if (flag4)
-                    {
-                        renderer.material.mainTexture = screen[0];
-                        id_screen = 0;
-                        audio.Stop();
-                    }
-                }
-            }
+            renderer.material.mainTexture = screen[2];
+        }
+        else if (id_screen == 3)
+        {
+            renderer.material.mainTexture = screen[3];
+        }
+        else if (id_screen == 4)
+        {
+            renderer.material.mainTexture = screen[0];
+            id_screen = 0;
+            audio.Stop();
         }
     }
 
