@@ -1,7 +1,8 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class MenuLevel2 : UnityEngine.MonoBehaviour
+public class MenuLevel2 : MonoBehaviour
 {
     public MenuLevel2()
     {
@@ -10,7 +11,7 @@ public class MenuLevel2 : UnityEngine.MonoBehaviour
     public virtual void Start()
     {
         // Starting this scene saves the level 2 unlock that Level2Buttn reads.
-        UnityEngine.PlayerPrefs.SetInt("NewLevel2Save", 1);
+        PlayerPrefs.SetInt("NewLevel2Save", 1);
     }
 
     public virtual void Main()
